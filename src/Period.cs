@@ -59,9 +59,8 @@ namespace XamDataChart
             // Input is upper-cased and trimmed, so "3w " parses the same as "3W"; null input
             // throws NullReferenceException.
             period = period.ToUpper().Trim();
-            // Suffixes are tried in this order; "MIN" must be checked before "S", and "M" is
-            // matched first, so "5MIN" is read as a month with a number "5MI", which fails to
-            // parse and throws.
+            // Suffixes are tried in this order; "5MIN" ends in "N", so none of the one-letter
+            // suffixes before it match and it is read as minutes.
             if (period.EndsWith("Y", StringComparison.OrdinalIgnoreCase))
             {
                 p.Duration = ParseDuration(period, "Y");
