@@ -305,10 +305,9 @@ namespace XamDataChart
         {
             unchecked
             {
-                // The hash includes Unit and Duration, so periods that are equal across units,
-                // such as 12M and 1Y, get different hashes and dictionary or set lookups across
-                // units will not find each other.
-                return ((int)Unit * 397) ^ Duration.GetHashCode();
+                // The hash is of the length in seconds, so periods that are equal across units,
+                // such as 12M and 1Y, get the same hash, as Equals requires.
+                return Convert(TimeUnit.Second).Duration.GetHashCode();
             }
         }
         #region 转换的系数

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Xunit;
 
 namespace XamDataChart.Tests
@@ -43,6 +44,7 @@ namespace XamDataChart.Tests
             Assert.Equal(0.5, (new Period("1Y") - new Period("6M")).Duration, 9);
             Assert.True(new Period("12M") == new Period("1Y"));
             Assert.True(new Period("1Y").Equals((object)new Period("12M")));
+            Assert.Contains(new Period("1Y"), new HashSet<Period> { new Period("12M") });
             Assert.Equal(1, new Period("1Q").CompareTo(new Period("2M")));
             Assert.Equal(-1, new Period("1W").CompareTo((object)new Period("8D")));
             Assert.Equal("5MIN", new Period(5, TimeUnit.Minute).ToString());
