@@ -13,7 +13,6 @@ namespace XamDataChart
             // null and the member access below throws.
             var res = value as Infragistics.Controls.Charts.AxisItemDataContext;
             var axis = res.Axis as Infragistics.Controls.Charts.NumericXAxis;
-            double range = axis.ActualMaximumValue - axis.ActualMinimumValue;
             
             int p = 0;
             // The axis is read as days, so each label is the day value divided by 30 with integer

@@ -37,14 +37,10 @@ namespace Infragistics.Controls.Charts
     }
 
     /// <summary>
-    /// Numeric x axis; the range and tick interval are in the data's units.
+    /// Numeric x axis; the tick interval is in the data's units.
     /// </summary>
     public class NumericXAxis : Axis
     {
-        public double ActualMinimumValue { get; set; }
-
-        public double ActualMaximumValue { get; set; }
-
         public double Interval { get; set; }
     }
 
