@@ -14,13 +14,12 @@ namespace XamDataChart
             var res = value as Infragistics.Controls.Charts.AxisItemDataContext;
             var axis = res.Axis as Infragistics.Controls.Charts.NumericXAxis;
             
-            int p = 0;
             // The axis is read as days, so each label is the day value divided by 30 with integer
             // division, e.g. 90 becomes "3 month", and ticks are fixed 30 days apart.
-            p = 30;
+            int daysPerMonth = 30;
             // int.Parse requires a whole-number label; a fractional label throws FormatException.
-            value = (int.Parse(res.Item.ToString())/p) + " month";
-            axis.Interval = p;
+            value = (int.Parse(res.Item.ToString())/daysPerMonth) + " month";
+            axis.Interval = daysPerMonth;
             return value;
         }
 
