@@ -9,16 +9,16 @@ namespace XamDataChart
         public object Convert(object value, Type targetType,
                                     object parameter, System.Globalization.CultureInfo culture)
         {
-            // Expects an axis label context on a NumericXAxis; any other input makes res or axis
+            // Expects an axis label context on a NumericXAxis; any other input makes label or axis
             // null and the member access below throws.
-            var res = value as Infragistics.Controls.Charts.AxisItemDataContext;
-            var axis = res.Axis as Infragistics.Controls.Charts.NumericXAxis;
+            var label = value as Infragistics.Controls.Charts.AxisItemDataContext;
+            var axis = label.Axis as Infragistics.Controls.Charts.NumericXAxis;
             
             // The axis is read as days, so each label is the day value divided by 30 with integer
             // division, e.g. 90 becomes "3 month", and ticks are fixed 30 days apart.
             int daysPerMonth = 30;
             // int.Parse requires a whole-number label; a fractional label throws FormatException.
-            value = (int.Parse(res.Item.ToString())/daysPerMonth) + " month";
+            value = (int.Parse(label.Item.ToString())/daysPerMonth) + " month";
             axis.Interval = daysPerMonth;
             return value;
         }
