@@ -21,7 +21,7 @@ namespace XamDataChart.ViewModels
                 // passes does not make the rows share state.
                 borrow.Period = p;
                 // Rates come out as 1, 6 and 11, paired with the durations above.
-                borrow.BorrowRate = (decimal) (1 + 5*i);
+                borrow.BorrowRate = 1 + 5*i;
                 temp.Add(borrow);
             }
             // Set once after filling so the grid receives one change notice for the whole
