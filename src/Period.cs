@@ -303,12 +303,9 @@ namespace XamDataChart
         /// <returns>Hash</returns>
         public override int GetHashCode()
         {
-            unchecked
-            {
-                // The hash is of the length in seconds, so periods that are equal across units,
-                // such as 12M and 1Y, get the same hash, as Equals requires.
-                return Convert(TimeUnit.Second).Duration.GetHashCode();
-            }
+            // The hash is of the length in seconds, so periods that are equal across units,
+            // such as 12M and 1Y, get the same hash, as Equals requires.
+            return Convert(TimeUnit.Second).Duration.GetHashCode();
         }
         #region 转换的系数
 
